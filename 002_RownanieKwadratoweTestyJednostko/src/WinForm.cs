@@ -1,0 +1,41 @@
+using System;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using RownanieKwadratoweWinForm;
+
+namespace RownanieKwadratoweTestyJednostkowe
+{
+    [TestClass]
+    public class WinForm
+    {
+        [TestMethod]
+        public void TestParsowaniaPrywatna()
+        {
+            // The private method is called by name through reflection, so renaming it breaks this
+            // test only at run time.
+            var p = new PrivateObject(new Form1());
+            var TextboxValue = 1.0;
+            var tb = new System.Windows.Forms.TextBox();
+            // ToString uses the current culture, so the parser must read that same culture's
+            // number format.
+            tb.Text = TextboxValue.ToString();
+            var wynik = p.Invoke("_parsujWspolczynnik", new Object[] { tb});
+            Assert.IsTrue(wynik is Double);
+            if (wynik is Double)
+            {
+                var wynikD = (double)wynik;
+                Assert.AreEqual(TextboxValue, wynikD);
+            }
+        }
+        [TestMethod]
+        public void TestParsowaniaStatyczna()
+        {
+            var TextboxValue = 1.0;
+            var tb = new System.Windows.Forms.TextBox();
+            tb.Text = TextboxValue.ToString();
+            var wynik = RownanieKwadratoweWinForm.Form1.parsujWspolczynnik(tb);
+            // Here the parser returns a nullable double, and a readable number must give a value.
+            Assert.IsTrue(wynik.HasValue);
+            Assert.AreEqual(TextboxValue, wynik.Value);
+        }
+    }
+}
