@@ -37,5 +37,25 @@ namespace RownanieKwadratoweTestyJednostkowe
             double x2 = r.X2;
             Assert.IsFalse(r.CzyPierwiastkiIstnieja, "CzyPierwiastkiIstnieja");
         }
+        [TestMethod]
+        public void UjemneAlboZeroweA()
+        {
+            // For −x² + 3x − 2 = 0 the roots are 1 and 2; X1 stays the smaller one.
+            RownanieKwadratowe r = new RownanieKwadratowe(-1, 3, -2);
+            Assert.AreEqual(1, r.X1, "Zły X1");
+            Assert.AreEqual(2, r.X2, "Zły X2");
+            Assert.ThrowsException<ArgumentException>(() => new RownanieKwadratowe(0, 1, 1));
+        }
+        [TestMethod]
+        public void Konsola()
+        {
+            var wyjscie = new System.IO.StringWriter();
+            Console.SetIn(new System.IO.StringReader("x\n1\n-3\n2\n"));
+            Console.SetOut(wyjscie);
+            new PrivateType("RownaniaKwadratoweKonsola", "RownaniaKwadratoweKonsola.Program").InvokeStatic("Main", new object[] { new string[0] });
+            // The unreadable entry makes the program ask for a again.
+            StringAssert.Contains(wyjscie.ToString(), "a=a=b=c=");
+            StringAssert.Contains(wyjscie.ToString(), "X1=1, X2=2");
+        }
     }
 }

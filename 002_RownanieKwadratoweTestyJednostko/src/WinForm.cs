@@ -37,5 +37,20 @@ namespace RownanieKwadratoweTestyJednostkowe
             Assert.IsTrue(wynik.HasValue);
             Assert.AreEqual(TextboxValue, wynik.Value);
         }
+        [TestMethod]
+        public void Rozwiazanie()
+        {
+            var p = new PrivateObject(new Form1());
+            var pola = (System.Windows.Forms.TextBox[])p.GetField("pola");
+            var wynik = (System.Windows.Forms.Label)p.GetField("labelWynik");
+            pola[0].Text = "1";
+            pola[1].Text = "-3";
+            pola[2].Text = "2";
+            p.Invoke("przycisk_Click", null, EventArgs.Empty);
+            Assert.AreEqual("X1=1, X2=2", wynik.Text);
+            pola[1].Text = "";
+            p.Invoke("przycisk_Click", null, EventArgs.Empty);
+            StringAssert.StartsWith(wynik.Text, "Błąd: ");
+        }
     }
 }
