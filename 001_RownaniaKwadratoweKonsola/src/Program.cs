@@ -40,9 +40,10 @@ namespace RownaniaKwadratoweKonsola
             {
                 Console.Write(nazwaZmiennej + "=");
                 string wspolczynnikA = Console.ReadLine();
+                if (wspolczynnikA == null)
+                    throw new System.IO.EndOfStreamException("Brak danych wejściowych dla " + nazwaZmiennej);
                 // TryParse uses the current culture, so the decimal separator depends on system
-                // settings. A null from ReadLine at end of input fails parsing, and the loop keeps
-                // prompting.
+                // settings.
                 ok = double.TryParse(wspolczynnikA, out wspolczynnik);
             } while (ok == false);
             return wspolczynnik;

@@ -47,6 +47,7 @@ namespace RownanieKwadratoweTestyJednostkowe
             Assert.ThrowsException<ArgumentException>(() => new RownanieKwadratowe(0, 1, 1));
         }
         [TestMethod]
+        [Timeout(10000)]
         public void Konsola()
         {
             var wyjscie = new System.IO.StringWriter();
@@ -56,6 +57,9 @@ namespace RownanieKwadratoweTestyJednostkowe
             // The unreadable entry makes the program ask for a again.
             StringAssert.Contains(wyjscie.ToString(), "a=a=b=c=");
             StringAssert.Contains(wyjscie.ToString(), "X1=1, X2=2");
+            // At end of input the program stops instead of asking for b for ever.
+            Console.SetIn(new System.IO.StringReader("1\n"));
+            Assert.ThrowsException<System.IO.EndOfStreamException>(() => new PrivateType("RownaniaKwadratoweKonsola", "RownaniaKwadratoweKonsola.Program").InvokeStatic("Main", new object[] { new string[0] }));
         }
     }
 }
