@@ -53,13 +53,14 @@ namespace RownanieKwadratoweTestyJednostkowe
             var wyjscie = new System.IO.StringWriter();
             Console.SetIn(new System.IO.StringReader("x\n1\n-3\n2\n"));
             Console.SetOut(wyjscie);
-            new PrivateType("RownaniaKwadratoweKonsola", "RownaniaKwadratoweKonsola.Program").InvokeStatic("Main", new object[] { new string[0] });
+            var program = new PrivateType("RownaniaKwadratoweKonsola", "RownaniaKwadratoweKonsola.Program");
+            program.InvokeStatic("Main", new object[] { new string[0] });
             // The unreadable entry makes the program ask for a again.
             StringAssert.Contains(wyjscie.ToString(), "a=a=b=c=");
             StringAssert.Contains(wyjscie.ToString(), "X1=1, X2=2");
             // At end of input the program stops instead of asking for b for ever.
             Console.SetIn(new System.IO.StringReader("1\n"));
-            Assert.ThrowsException<System.IO.EndOfStreamException>(() => new PrivateType("RownaniaKwadratoweKonsola", "RownaniaKwadratoweKonsola.Program").InvokeStatic("Main", new object[] { new string[0] }));
+            Assert.ThrowsException<System.IO.EndOfStreamException>(() => program.InvokeStatic("Main", new object[] { new string[0] }));
         }
     }
 }
