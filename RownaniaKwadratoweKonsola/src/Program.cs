@@ -39,12 +39,12 @@ namespace RownaniaKwadratoweKonsola
             do
             {
                 Console.Write(nazwaZmiennej + "=");
-                string wspolczynnikA = Console.ReadLine();
-                if (wspolczynnikA == null)
+                string wspolczynnikTekst = Console.ReadLine();
+                if (wspolczynnikTekst == null)
                     throw new System.IO.EndOfStreamException("Brak danych wejściowych dla " + nazwaZmiennej);
                 // TryParse uses the current culture, so the decimal separator depends on system
                 // settings.
-                ok = double.TryParse(wspolczynnikA, out wspolczynnik);
+                ok = double.TryParse(wspolczynnikTekst, out wspolczynnik);
             } while (ok == false);
             return wspolczynnik;
         }
