@@ -22,8 +22,7 @@ namespace RownanieKwadratoweTestyJednostkowe
             Assert.IsTrue(wynik is Double);
             if (wynik is Double)
             {
-                var wynikD = (double)wynik;
-                Assert.AreEqual(TextboxValue, wynikD);
+                Assert.AreEqual(TextboxValue, (double)wynik);
             }
         }
         [TestMethod]
