@@ -58,7 +58,7 @@ namespace RownanieKwadratoweTestyJednostkowe
             // The unreadable entry makes the program ask for a again.
             StringAssert.Contains(wyjscie.ToString(), "a=a=b=c=");
             StringAssert.Contains(wyjscie.ToString(), "X1=1, X2=2");
-            // At end of input the program stops instead of asking for b for ever.
+            // At end of input the program stops with EndOfStreamException.
             Console.SetIn(new System.IO.StringReader("1\n"));
             Assert.ThrowsException<System.IO.EndOfStreamException>(() => program.InvokeStatic("Main", new object[] { new string[0] }));
         }
